@@ -1,0 +1,7 @@
+namespace Ella.Data
+{
+    public enum DataCopyPolicy
+    {
+        None
+    }
+}
