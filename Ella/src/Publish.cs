@@ -17,7 +17,7 @@ namespace Ella
             }
             foreach (SubscriptionHandle handle in Subscribe.Handles)
             {
-                if ((receiver ?? handle) == handle && handle.Callback is Action<T, SubscriptionHandle> callback)
+                if ((receiver == null || receiver == handle) && handle.Callback is Action<T, SubscriptionHandle> callback)
                 {
                     callback(data, handle);
                 }
