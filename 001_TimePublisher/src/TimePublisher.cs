@@ -2,7 +2,7 @@ using System;
 using System.Threading;
 using Ella;
 using Ella.Attributes;
-using Ella .Internals;
+using Ella.Internals;
 
 namespace TimePublisher
 {
